@@ -1,0 +1,152 @@
+using System;
+
+namespace QUATEVIA.API.PP.UTILS.DESIGN
+{
+    //*********************************************************************************
+    //    Description: TextBox personnalisée pour l'QUATEVIA
+    //*********************************************************************************
+    
+    public class QUATEVIATextboxQuantite : System.Windows.Forms.TextBox
+    {
+        private int _ApresVirgule = 2;
+        //*********************************************************************************
+        //    Description: Constructeur, désignation du Font, Location et Size
+        //*********************************************************************************
+        public QUATEVIATextboxQuantite()
+        {
+            // initialisation du Font
+            this.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+            // initialisation de la position du contrôle
+            this.Location = new System.Drawing.Point(72, 336);
+            // initialisation de la taille du contrôle
+            this.Size = new System.Drawing.Size(24, 20);
+
+            //appel des methodes de gestion du TextBox
+            this.Leave += new System.EventHandler(this.QUATEVIATextboxQuantite_Leave);
+            this.Validating += new System.ComponentModel.CancelEventHandler(this.QUATEVIATextboxQuantite_Validating);
+            this.Enter += new System.EventHandler(this.QUATEVIATextboxQuantite_Enter);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.QUATEVIATextboxQuantite_KeyPress);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QUATEVIATextboxQuantite_KeyDown);            
+        }
+        //*********************************************************************************
+        //    Description: Permet de valider l'entrée uniquement numérique
+        //*********************************************************************************
+        public void QUATEVIATextboxQuantite_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+            {
+                System.Windows.Forms.SendKeys.Send(",");
+            }
+
+            if (e.KeyChar == ',')
+            {
+                //Permet de ne pas saisir plusieurs , et une , en première position
+                if (this.Text.IndexOf(",") > 0 || this.Text == "")
+                    e.Handled = true;
+            }
+
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != ',')
+            {
+                e.Handled = true;
+            }
+
+            // valide la touche entrée
+            if (e.KeyChar == (Char)(System.Windows.Forms.Keys.Enter))
+            { System.Windows.Forms.SendKeys.Send("{TAB}"); }
+        }
+        //*********************************************************************************
+        //    Description: Permet de changer la couleur d'un textBox lorsqu'on y entre
+        //*********************************************************************************
+        private void QUATEVIATextboxQuantite_Enter(object sender, System.EventArgs e)
+        {
+            this.BackColor = System.Drawing.Color.Aqua;
+        }
+        //*********************************************************************************
+        //    Description: Permet de changer la couleur d'un textBox lorsqu'on le quitte
+        //*********************************************************************************
+        private void QUATEVIATextboxQuantite_Leave(object sender, System.EventArgs e)
+        {
+            this.BackColor = System.Drawing.Color.Empty;
+        }
+        //*********************************************************************************
+        //    Description: Permet de valider le format du quantité, c'est à dire, xxxx,xx
+        //    si le format n'est pas correct, il fait sortie la fenetre 
+        //*********************************************************************************
+
+
+        private void QUATEVIATextboxQuantite_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            try
+            {
+                string strFormat = "";
+                for (int i = 0; i < _ApresVirgule; i++)
+                {
+                    strFormat = strFormat + "0";
+                }
+
+                if (this.Text == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("Format de cette quantité est invalide, Veuillez saisir une quantité au format 0," + strFormat, "Quantité invalide", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    this.Select();
+                }
+                else
+                {
+                    int iVirgule = this.Text.IndexOf(",");
+                    if (iVirgule != -1 && this.Text.Substring(iVirgule + 1, this.Text.Length - 1 - iVirgule).Length > _ApresVirgule)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Format de cette quantité est invalide, Veuillez saisir une quantité au format 0," + strFormat, "Quantité invalide", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        this.Select();
+                    }
+
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        //*********************************************************************************
+        //    Description: Permet de valider le format lorsque l'on appuie sur la touche Ctrl
+        //*********************************************************************************
+
+        private void QUATEVIATextboxQuantite_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            try
+            {
+                // si la touche Ctrl est enfoncée
+                if (e.Control == true)
+                {
+                    string strFormat = "";
+                    for (int i = 0; i < _ApresVirgule; i++)
+                    {
+                        strFormat = strFormat + "0";
+                    }
+                    if (this.Text == "")
+                    {
+                        System.Windows.Forms.MessageBox.Show("Format de cette quantité est invalide, Veuillez saisir une quantité au format 0," + strFormat, "Quantité invalide", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        this.Select();
+                    }
+                    else
+                    {
+
+                        int iVirgule = this.Text.IndexOf(",");
+                        if (iVirgule != -1 && this.Text.Substring(iVirgule + 1, this.Text.Length - 1 - iVirgule).Length > _ApresVirgule)
+                        {
+                            System.Windows.Forms.MessageBox.Show("Format de cette quantité est invalide, Veuillez saisir une quantité au format 0," + strFormat, "Quantité invalide", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                            this.Select();
+                        }
+                    }
+                }
+
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        //*********************************************************************************
+
+    }//Fin de la classe QUATEVIATextboxQuantite
+}//Fin du namespace
