@@ -55,6 +55,8 @@ namespace RalvoVel
             // quateviaButtonAnnuler
             //
             this.quateviaButtonAnnuler.BackColor = System.Drawing.Color.Beige;
+            // Annuler ferme la fenêtre même si un champ refuse sa saisie
+            this.quateviaButtonAnnuler.CausesValidation = false;
             this.quateviaButtonAnnuler.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.quateviaButtonAnnuler.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.quateviaButtonAnnuler.ForeColor = System.Drawing.Color.Navy;

@@ -37,10 +37,15 @@ namespace RalvoVel.Tests
             foreach (string texte in new string[] { "", tropDeDecimales })
             {
                 box.Text = texte;
-                Assert.Equal(new[] { titre }, Boites.TitresFermes(() => Boites.Declencher(box, "OnValidating", new CancelEventArgs())));
+                CancelEventArgs refus = new CancelEventArgs();
+                Assert.Equal(new[] { titre }, Boites.TitresFermes(() => Boites.Declencher(box, "OnValidating", refus)));
+                // le focus reste dans le champ
+                Assert.True(refus.Cancel);
             }
             box.Text = valide;
-            Assert.Empty(Boites.TitresFermes(() => Boites.Declencher(box, "OnValidating", new CancelEventArgs())));
+            CancelEventArgs accord = new CancelEventArgs();
+            Assert.Empty(Boites.TitresFermes(() => Boites.Declencher(box, "OnValidating", accord)));
+            Assert.False(accord.Cancel);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace QUATEVIA.API.PP.UTILS.DESIGN
             if (e.KeyChar == ',')
             {
                 //Permet de ne pas saisir plusieurs , et une , en première position
-                if (this.Text.IndexOf(",") > 0 || this.Text == "")
+                if (this.Text.IndexOf(",") >= 0 || this.Text == "")
                     e.Handled = true;
             }
 
@@ -88,6 +88,7 @@ namespace QUATEVIA.API.PP.UTILS.DESIGN
                 {
                     System.Windows.Forms.MessageBox.Show("Format du Montant est invalide, Veuillez saisir un montant au format 0," + strFormat, "Montant invalide", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.Select();
+                    e.Cancel = true;
                 }
                 else
                 {
@@ -96,6 +97,7 @@ namespace QUATEVIA.API.PP.UTILS.DESIGN
                     {
                         System.Windows.Forms.MessageBox.Show("Format du Montant est invalide, Veuillez saisir un montant au format 0," + strFormat, "Montant invalide", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         this.Select();
+                        e.Cancel = true;
                     }
 
                 }
