@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.IO;
@@ -27,16 +28,17 @@ namespace RalvoVel
         #region Getion du menu Exporter
         /// <summary>
         /// Writes the first table of ds to a new workbook at NomFichier through a hidden Excel
-        /// instance. Any error is caught and dropped, so the caller gets neither a file nor a
-        /// message.
+        /// instance. An error closes that instance and is passed on to the caller.
         /// </summary>
         public void DataSet2Excel(String NomFichier , System.Data.DataSet ds)
         {
             Excel._Workbook oWB;
+            Excel.Application oXL = null;
+            List<int> colonnes = new List<int>();
             String FileName = NomFichier;
             try
             {
-                Excel.Application oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
                 oXL.Visible = false;
                 oWB = oXL.Workbooks.Add("");
                 Excel._Worksheet oSheet = (Excel._Worksheet)oWB.ActiveSheet;
@@ -56,16 +58,16 @@ namespace RalvoVel
                             case "Supprimer": break;
                             case "DIAG"     : break;
                             case "GHM"      : break;
-                            // j counts the kept headers. The data loop writes that many cells per
-                            // row, taken by position from the start of each row.
-                            default         : oSheet.Cells[1, x + 1] = ds.Tables[0].Columns[x].ColumnName; j += 1; break;
+                            // j counts the kept headers and colonnes keeps their positions, so the
+                            // data loop writes each kept cell under its header.
+                            default         : oSheet.Cells[1, x + 1] = ds.Tables[0].Columns[x].ColumnName; j += 1; colonnes.Add(x); break;
                         }
                     }
                     for (int r = 0; r < ds.Tables[0].Rows.Count; r++)
                     {
                         for (int s = 0; s < j; s++)
                         {
-                            oSheet.Cells[i, s + 1] = ds.Tables[0].Rows[r][s].ToString();
+                            oSheet.Cells[i, colonnes[s] + 1] = ds.Tables[0].Rows[r][colonnes[s]].ToString();
                         }
                         i++;
                     }
@@ -92,6 +94,9 @@ namespace RalvoVel
             }
             catch 
             {
+                // L'instance Excel cachée est fermée, puis l'erreur remonte à l'appelant
+                if (oXL != null) { oXL.Quit(); }
+                throw;
             }
         }
         /// <summary>
@@ -101,10 +106,12 @@ namespace RalvoVel
         public void DataSet2Excel(String NomFichier, System.Data.DataSet ds, System.Windows.Forms.DataGrid dg)
         {
             Excel._Workbook oWB;
+            Excel.Application oXL = null;
+            List<int> colonnes = new List<int>();
             String FileName = NomFichier;
             try
             {
-                Excel.Application oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
                 oXL.Visible = false;
                 oWB = oXL.Workbooks.Add("");
                 Excel._Worksheet oSheet = (Excel._Worksheet)oWB.ActiveSheet;
@@ -125,14 +132,14 @@ namespace RalvoVel
                             case "GHM": break;
                             // j is incremented first, so the kept headers fill consecutive columns
                             // starting at column 1.
-                            default: j += 1; oSheet.Cells[1, j] = dg.TableStyles[1].GridColumnStyles[x].HeaderText; break;
+                            default: j += 1; oSheet.Cells[1, j] = dg.TableStyles[1].GridColumnStyles[x].HeaderText; colonnes.Add(x); break;
                         }
                     }
                     for (int r = 0; r < ds.Tables[0].Rows.Count; r++)
                     {
                         for (int s = 0; s < j; s++)
                         {
-                            oSheet.Cells[i, s + 1] = ds.Tables[0].Rows[r][s].ToString();
+                            oSheet.Cells[i, s + 1] = ds.Tables[0].Rows[r][colonnes[s]].ToString();
                         }
                         i++;
                     }
@@ -155,6 +162,9 @@ namespace RalvoVel
             }
             catch 
             {
+                // L'instance Excel cachée est fermée, puis l'erreur remonte à l'appelant
+                if (oXL != null) { oXL.Quit(); }
+                throw;
             }
         }
         /// <summary>
@@ -190,8 +200,7 @@ namespace RalvoVel
                 }
                 catch (Exception ex1)
                 {
-                    // Only XML and HTML errors reach this handler, because the Excel export
-                    // swallows its own.
+                    // Excel, XML and HTML errors all reach this handler.
                     MessageBox.Show(ex1.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
@@ -275,9 +284,10 @@ namespace RalvoVel
             // filename gets a value before the try because the finally block reads it on every
             // path.
             string filename = "C:\\ExportDonnées.xls";
+            System.Net.Mail.MailMessage MyMail = null;
             try
             {
-                System.Net.Mail.MailMessage MyMail = new MailMessage();
+                MyMail = new MailMessage();
                 MyMail.From = new MailAddress(UserName().ToString());
                 MyMail.To.Add(new MailAddress(ToAddress.ToString()));
                 //Sujet
@@ -287,8 +297,7 @@ namespace RalvoVel
                 MyMail.BodyEncoding = System.Text.Encoding.GetEncoding("iso-8859-1");
                 MyMail.Body = "Le tableau exporté est contenu dans le fichier attaché";
                 filename = System.IO.Path.GetTempPath() + "ExportDonnées.xls";
-                // If the silent export fails, no file exists, the Attachment constructor throws
-                // and the catch below reports it.
+                // If the export fails, the catch below reports its error.
                 this.DataSet2Excel(filename, ds);
                 //Objet fichier attaché
                 Attachment attachFichier = new Attachment(filename);
@@ -304,7 +313,8 @@ namespace RalvoVel
             }
             finally
             {
-                //On supprime le fichier temporaire physique
+                //On libère le fichier attaché, puis on supprime le fichier temporaire physique
+                if (MyMail != null) { MyMail.Dispose(); }
                 System.IO.File.Delete(filename);
             }
         }
@@ -331,21 +341,20 @@ namespace RalvoVel
 
         #region Gestion des tableaux HDJ
         /// <summary>
-        /// Exports ds to a fixed temp workbook and opens it in the Excel instance that is already
-        /// running.
+        /// Exports ds to a fixed temp workbook and opens it in a new, visible Excel instance.
         /// </summary>
         public void VoirFichierExcel(System.Data.DataSet ds)
         {
             try
             {
                 string filename = System.IO.Path.GetTempPath() + "TableauExcel.xls";
-                // Deleting first means that if the silent export fails, Open finds no file and the
-                // error message appears, rather than an older table opening.
+                // Deleting first means that if the export fails, the error message appears rather
+                // than an older table opening.
                 if (System.IO.File.Exists(filename)) { System.IO.File.Delete(filename); }
                 this.DataSet2Excel(filename, ds);
                 object m = System.Reflection.Missing.Value;
-                //O n e       R u n n i n g   I n s t a n c e     E x c e l   A p p 
-                Excel.Application oXL = (Excel.Application)Marshal.GetActiveObject("Excel.Application");
+                //Nouvelle instance Excel, visible
+                Excel.Application oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
                 oXL.Visible = true;
                 // Missing.Value fills the fourteen optional arguments of Open.
                 Excel.Sheets oSs = oXL.Workbooks.Open(filename, m, m, m, m, m, m, m, m, m, m, m, m, m, m).Sheets;
@@ -369,8 +378,8 @@ namespace RalvoVel
                 if (System.IO.File.Exists(filename)) { System.IO.File.Delete(filename); }
                 this.DataSet2Excel(filename, ds, dg);
                 object m = System.Reflection.Missing.Value;
-                //O n e       R u n n i n g   I n s t a n c e     E x c e l   A p p 
-                Excel.Application oXL = (Excel.Application)Marshal.GetActiveObject("Excel.Application");
+                //Nouvelle instance Excel, visible
+                Excel.Application oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
                 oXL.Visible = true;
                 Excel.Sheets oSs = oXL.Workbooks.Open(filename, m, m, m, m, m, m, m, m, m, m, m, m, m, m).Sheets;
                 Excel._Worksheet oSheet = (Excel._Worksheet)oSs["Feuil1"];  //Onglet sous-jacent
@@ -411,6 +420,7 @@ namespace RalvoVel
             string stOutput = "";
             string hdr = "";
             int recordCount = 0;
+            List<int> colonnes = new List<int>();
 
             for (int j = 0; j < dGV.Columns.Count; j++)
             {
@@ -427,6 +437,7 @@ namespace RalvoVel
                 }
                 // recordCount counts the kept columns; both spellings of DIAG and GHM are skipped.
                 recordCount += 1;
+                colonnes.Add(j);
                 hdr = hdr.ToString() + Convert.ToString(dGV.Columns[j].HeaderText) + "\t";
             }
 
@@ -434,10 +445,8 @@ namespace RalvoVel
             for (int i = 0; i <= dGV.Rows.Count - 1; i++)
             {
                 string stLine = "";
-                // Values come from the last recordCount cells of each row, so this holds only when
-                // the skipped columns come first. For example, with 7 cells and 2 skipped, cells 2
-                // to 6 are written.
-                for (int rCount = dGV.Rows[i].Cells.Count - recordCount; rCount < dGV.Rows[i].Cells.Count; rCount++)
+                // Values come from the kept columns, in the order of their headers.
+                foreach (int rCount in colonnes)
                 {
                         stLine = stLine.ToString() + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + "\t";
                 }
@@ -458,11 +467,12 @@ namespace RalvoVel
         /// </summary>
         public void VoirFichierCSV(System.Data.DataSet ds, System.Windows.Forms.DataGrid dg)
         {
+            StreamWriter sw = null;
             try
             {
                 string filename = System.IO.Path.GetTempPath() + "Tableau.csv";
                 if (System.IO.File.Exists(filename)) { System.IO.File.Delete(filename); }
-                StreamWriter sw = new StreamWriter(filename, false);
+                sw = new StreamWriter(filename, false);
                 System.Data.DataTable dt = ds.Tables[0];
                 int columnCount = dt.Columns.Count;
 
@@ -498,9 +508,9 @@ namespace RalvoVel
                 {
                     for (int i = 0; i < columnCount; i++)
                     {
-                        // Here a cell is skipped when its value, not its column, matches an action
-                        // name, and its separator is skipped with it.
-                        switch (dr[i].ToString())
+                        // A cell is skipped when its column is an action column, and its separator
+                        // is skipped with it.
+                        switch (dt.Columns[i].ColumnName)
                         {
                             case "Ajouter": continue;
                             case "Modifier": continue;
@@ -522,6 +532,8 @@ namespace RalvoVel
             }
             catch 
             {
+                // Le fichier est libéré même si l'écriture a échoué
+                if (sw != null) { sw.Close(); }
                 MessageBox.Show("Erreur de l'ouverture du document");
             }
         }
@@ -550,6 +562,7 @@ namespace RalvoVel
             string stOutput = "";
             string hdr = "";
             int recordCount = 0;
+            List<int> colonnes = new List<int>();
 
             for (int j = 0; j < dGV.Columns.Count; j++)
             {
@@ -565,6 +578,7 @@ namespace RalvoVel
                     case "Ghm": continue;
                 }
                 recordCount += 1;
+                colonnes.Add(j);
                 hdr = hdr.ToString() + Convert.ToString(dGV.Columns[j].HeaderText) + ";";
             }
 
@@ -572,9 +586,8 @@ namespace RalvoVel
             for (int i = 0; i <= dGV.Rows.Count - 1; i++)
             {
                 string stLine = "";
-                // As in ToCsV, the last recordCount cells are written, which assumes the skipped
-                // columns come first.
-                for (int rCount = dGV.Rows[i].Cells.Count - recordCount; rCount < dGV.Rows[i].Cells.Count; rCount++)
+                // As in ToCsV, only the kept columns are written.
+                foreach (int rCount in colonnes)
                 {
                     stLine = stLine.ToString() + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + ";";
                 }

@@ -63,15 +63,16 @@ namespace RalvoVel.Tests
         }
 
         [Fact]
-        public void ToCsV_et_ToCsV2_laissent_la_colonne_Supprimer()
+        public void ToCsV_et_ToCsV2_laissent_les_colonnes_Supprimer_et_Diag()
         {
             MyDataGridView grille = new MyDataGridView();
             grille.AllowUserToAddRows = false;
             grille.Columns.Add("Supprimer", "Supprimer");
             grille.Columns.Add("Nom", "Nom");
+            grille.Columns.Add("Diag", "Diag");
             grille.Columns.Add("Age", "Age");
-            grille.Rows.Add("X", "Dupont", "42");
-            grille.Rows.Add("X", "Martin", null);
+            grille.Rows.Add("X", "Dupont", "D1", "42");
+            grille.Rows.Add("X", "Martin", "D2", null);
 
             Assert.Equal("Nom\tAge\t\r\nDupont\t42\t\r\nMartin\t\t\r\n", Ecrire(".xls", f => new Export().ToCsV(grille, f)));
             Assert.Equal("Nom;Age;\r\nDupont;42;\r\nMartin;;\r\n", Ecrire(".csv", f => new Export().ToCsV2(grille, f)));
@@ -83,7 +84,7 @@ namespace RalvoVel.Tests
             QUATEVIADataGrid grille = new QUATEVIADataGrid();
             DataGridTableStyle style = new DataGridTableStyle();
             style.MappingName = "Patients";
-            foreach (string entete in new string[] { "Nom", "Age" })
+            foreach (string entete in new string[] { "Supprimer", "Nom", "Age" })
             {
                 DataGridTextBoxColumn colonne = new DataGridTextBoxColumn();
                 colonne.MappingName = entete;
@@ -93,8 +94,11 @@ namespace RalvoVel.Tests
             grille.TableStyles.Add(style);
             string fichier = Path.Combine(Path.GetTempPath(), "Tableau.csv");
 
+            DataSet ds = Donnees();
+            ds.Tables[0].Columns.Add("Supprimer", typeof(string), "'X'").SetOrdinal(0);
+
             // sous Mono, l'ouverture du fichier échoue et sa boîte d'erreur s'affiche
-            Assert.Single(Boites.TitresFermes(() => new Export().VoirFichierCSV(Donnees(), grille)));
+            Assert.Single(Boites.TitresFermes(() => new Export().VoirFichierCSV(ds, grille)));
             Assert.Equal(new[] { "Nom;Age", "Dupont;42", "Martin;" }, File.ReadAllLines(fichier));
             File.Delete(fichier);
         }
