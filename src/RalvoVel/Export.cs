@@ -419,7 +419,6 @@ namespace RalvoVel
 
             string stOutput = "";
             string hdr = "";
-            int recordCount = 0;
             List<int> colonnes = new List<int>();
 
             for (int j = 0; j < dGV.Columns.Count; j++)
@@ -435,8 +434,7 @@ namespace RalvoVel
                     case "GHM": continue;
                     case "Ghm": continue;
                 }
-                // recordCount counts the kept columns; both spellings of DIAG and GHM are skipped.
-                recordCount += 1;
+                // colonnes keeps the kept columns; both spellings of DIAG and GHM are skipped.
                 colonnes.Add(j);
                 hdr = hdr.ToString() + Convert.ToString(dGV.Columns[j].HeaderText) + "\t";
             }
@@ -561,7 +559,6 @@ namespace RalvoVel
         {
             string stOutput = "";
             string hdr = "";
-            int recordCount = 0;
             List<int> colonnes = new List<int>();
 
             for (int j = 0; j < dGV.Columns.Count; j++)
@@ -577,7 +574,6 @@ namespace RalvoVel
                     case "GHM": continue;
                     case "Ghm": continue;
                 }
-                recordCount += 1;
                 colonnes.Add(j);
                 hdr = hdr.ToString() + Convert.ToString(dGV.Columns[j].HeaderText) + ";";
             }
