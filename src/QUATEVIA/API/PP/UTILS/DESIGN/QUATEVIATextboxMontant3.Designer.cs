@@ -45,7 +45,7 @@ namespace QUATEVIA.API.PP.UTILS.DESIGN
                     e.Handled = true;
             }
 
-            if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != ',')
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != (Char)(System.Windows.Forms.Keys.Back) && e.KeyChar != ',')
             {
                 e.Handled = true;
             }

@@ -26,7 +26,7 @@ namespace QUATEVIA.API.PP.UTILS.DESIGN
         /// *********************************************************************************
         virtual public void QUATEVIATextboxNombre_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (Char)(System.Windows.Forms.Keys.Back))
             {
                 e.Handled = true;
             }
