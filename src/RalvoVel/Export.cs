@@ -35,7 +35,6 @@ namespace RalvoVel
             Excel._Workbook oWB;
             Excel.Application oXL = null;
             List<int> colonnes = new List<int>();
-            String FileName = NomFichier;
             try
             {
                 oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
@@ -79,7 +78,7 @@ namespace RalvoVel
                 oRange.EntireColumn.AutoFit();
                 oXL.Visible = false;
                 oXL.UserControl = false;
-                oWB._SaveAs(FileName, Excel.XlFileFormat.xlWorkbookNormal, null, null, false, false, Excel.XlSaveAsAccessMode.xlShared, false, false, null, null);
+                oWB._SaveAs(NomFichier, Excel.XlFileFormat.xlWorkbookNormal, null, null, false, false, Excel.XlSaveAsAccessMode.xlShared, false, false, null, null);
                 // Quit and the releases below let the hidden Excel process end. GC.Collect clears
                 // any wrappers not released explicitly.
                 oXL.Quit();
@@ -108,7 +107,6 @@ namespace RalvoVel
             Excel._Workbook oWB;
             Excel.Application oXL = null;
             List<int> colonnes = new List<int>();
-            String FileName = NomFichier;
             try
             {
                 oXL = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
@@ -149,7 +147,7 @@ namespace RalvoVel
                 oRange.EntireColumn.AutoFit();
                 oXL.Visible = false;
                 oXL.UserControl = false;
-                oWB._SaveAs(FileName, Excel.XlFileFormat.xlWorkbookNormal, null, null, false, false, Excel.XlSaveAsAccessMode.xlShared, false, false, null, null);
+                oWB._SaveAs(NomFichier, Excel.XlFileFormat.xlWorkbookNormal, null, null, false, false, Excel.XlSaveAsAccessMode.xlShared, false, false, null, null);
                 oXL.Quit();
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(oXL);
                 oXL = null;
@@ -270,10 +268,10 @@ namespace RalvoVel
         {
             byte[] pBuffer = new byte[20];
             int[] nSize = new int[] { 20 };
-            bool result = GetUserName(pBuffer, nSize);
+            GetUserName(pBuffer, nSize);
             // Unused buffer bytes stay zero, so the NULs are stripped before the domain is
             // appended.
-            return System.Text.Encoding.ASCII.GetString(pBuffer).Replace("\0", "").ToString().Trim() + "@mailhost.example";
+            return System.Text.Encoding.ASCII.GetString(pBuffer).Replace("\0", "").Trim() + "@mailhost.example";
         }
         /// <summary>
         /// Exports ds to a workbook in the temp folder, mails it to ToAddress as an attachment,
@@ -288,7 +286,7 @@ namespace RalvoVel
             try
             {
                 MyMail = new MailMessage();
-                MyMail.From = new MailAddress(UserName().ToString());
+                MyMail.From = new MailAddress(UserName());
                 MyMail.To.Add(new MailAddress(ToAddress.ToString()));
                 //Sujet
                 MyMail.SubjectEncoding = System.Text.Encoding.GetEncoding("iso-8859-1");
@@ -436,7 +434,7 @@ namespace RalvoVel
                 }
                 // colonnes keeps the kept columns; both spellings of DIAG and GHM are skipped.
                 colonnes.Add(j);
-                hdr = hdr.ToString() + Convert.ToString(dGV.Columns[j].HeaderText) + "\t";
+                hdr = hdr + dGV.Columns[j].HeaderText + "\t";
             }
 
             stOutput += hdr + "\r\n";
@@ -446,7 +444,7 @@ namespace RalvoVel
                 // Values come from the kept columns, in the order of their headers.
                 foreach (int rCount in colonnes)
                 {
-                        stLine = stLine.ToString() + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + "\t";
+                        stLine = stLine + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + "\t";
                 }
                 stOutput += stLine + "\r\n";
             }
@@ -575,7 +573,7 @@ namespace RalvoVel
                     case "Ghm": continue;
                 }
                 colonnes.Add(j);
-                hdr = hdr.ToString() + Convert.ToString(dGV.Columns[j].HeaderText) + ";";
+                hdr = hdr + dGV.Columns[j].HeaderText + ";";
             }
 
             stOutput += hdr + "\r\n";
@@ -585,7 +583,7 @@ namespace RalvoVel
                 // As in ToCsV, only the kept columns are written.
                 foreach (int rCount in colonnes)
                 {
-                    stLine = stLine.ToString() + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + ";";
+                    stLine = stLine + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + ";";
                 }
                 stOutput += stLine + "\r\n";
             }
