@@ -442,9 +442,9 @@ namespace RalvoVel
             {
                 string stLine = "";
                 // Values come from the kept columns, in the order of their headers.
-                foreach (int rCount in colonnes)
+                foreach (int colonne in colonnes)
                 {
-                        stLine = stLine + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + "\t";
+                        stLine = stLine + Convert.ToString(dGV.Rows[i].Cells[colonne].Value) + "\t";
                 }
                 stOutput += stLine + "\r\n";
             }
@@ -581,9 +581,9 @@ namespace RalvoVel
             {
                 string stLine = "";
                 // As in ToCsV, only the kept columns are written.
-                foreach (int rCount in colonnes)
+                foreach (int colonne in colonnes)
                 {
-                    stLine = stLine + Convert.ToString(dGV.Rows[i].Cells[rCount].Value) + ";";
+                    stLine = stLine + Convert.ToString(dGV.Rows[i].Cells[colonne].Value) + ";";
                 }
                 stOutput += stLine + "\r\n";
             }
